@@ -4,7 +4,7 @@ using Avalonia.Markup.Xaml;
 
 namespace AndroidDebloater;
 
-public class App : Avalonia.Application
+public class App : Application
 {
     public override void Initialize()
     {
